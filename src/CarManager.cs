@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CarManager : MonoBehaviour
+{
+    public string driverName;
+}

@@ -1,0 +1,5 @@
+public class RaceDriverInfo
+{
+    public int driverPosition;
+    public string driverName;
+}
