@@ -42,7 +42,7 @@ public class RaceResultsManager : MonoBehaviour
     }
 
     // Takes in the list of drivers at the time the race finished
-    public void SetRaceResults(List<CarManager> raceDriverNames)
+    public void SetRaceResults(List<CarManager> raceDrivers)
     {      
         //Get Gamecontroller script to access player name for comparison
         GameController gameController = GameObject.FindGameObjectWithTag("GameController").GetComponent<GameController>();
@@ -51,24 +51,24 @@ public class RaceResultsManager : MonoBehaviour
         ClearRows();
 
         //Return if list is empty
-        if (raceDriverNames == null || raceDriverNames.Count == 0)
+        if (raceDrivers == null || raceDrivers.Count == 0)
             return;
 
         //Loop through drivers in leaderboard order
-        for (int i = 0; i < raceDriverNames.Count; i++)
+        for (int i = 0; i < raceDrivers.Count; i++)
         {
             //New RaceDriverInfo object to pass to DataRowManager class which populates UI fields
             RaceDriverInfo raceDriverInfo = new RaceDriverInfo
             {
                 driverPosition = i + 1,
-                driverName = raceDriverNames[i].driverName
+                driverName = raceDrivers[i].driverName
             };
 
            
             BindPlayerScore(raceDriverInfo);
 
             //Find player in leaderboard to get result for UI display at end of race
-            if (raceDriverNames[i].driverName == gameController.playerCarManager.driverName)
+            if (raceDrivers[i].driverName == gameController.playerCarManager.driverName)
             {
                 //Set the player position and show the win panel if the player finished first
                 playerPositionText.text = (i + 1).ToString();
