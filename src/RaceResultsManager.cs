@@ -75,7 +75,7 @@ public class RaceResultsManager : MonoBehaviour
                 // Index 0 is the first finisher.
                 if (i == 0)
                 {
-                    winPanel.gameObject.SetActive(true);
+                    winPanel.SetActive(true);
                 }
             }
         }

@@ -42,7 +42,6 @@ namespace UnityEngine
         }
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
         public Transform transform => (Transform)components[0];
-        public GameObject gameObject => this;
         public bool activeSelf { get; private set; } = true;
         public void SetActive(bool value) => activeSelf = value;
         public string tag { get => tagName; set => tagged[tagName = value] = this; }
